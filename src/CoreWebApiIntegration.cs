@@ -487,7 +487,7 @@ namespace Integrate.Core.WebApi.Integration
 
         public async Task<List<DeductionCodeForEmployeeResult>> GetDeductionsForEmployee(int employeeId)
         {
-            var uri = CreateRequestUri($"DeductionCode/v3/GetDeductionsForEmployee");
+            var uri = CreateRequestUri($"DeductionCode/v3/GetDeductionsForEmployee/{employeeId}");
             return await GetAsync<List<DeductionCodeForEmployeeResult>>(uri);
         }
         #endregion
