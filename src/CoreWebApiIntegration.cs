@@ -12,7 +12,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Integrate.Core.WebApi.DTO;
 using Integrate.Core.WebApi.DTO.Contact.Results;
 using Profile.Core.ApiIntegration;
 using Profile.Core.ApiIntegration.Configuration;

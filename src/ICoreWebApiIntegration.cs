@@ -20,8 +20,6 @@ using Integrate.Core.WebApi.DTO.BankAccount.Requests;
 using Integrate.Core.WebApi.DTO.BankAccount.Results;
 using Integrate.Core.WebApi.DTO.Cashbook.Requests;
 using Integrate.Core.WebApi.DTO.Cashbook.Results;
-using Integrate.Core.WebApi.DTO.Contact.Requests;
-using Integrate.Core.WebApi.DTO.ControlBankAccount.Requests;
 using Integrate.Core.WebApi.DTO.Employee.Requests;
 using Integrate.Core.WebApi.DTO.Employer.Requests;
 using Integrate.Core.WebApi.DTO.PaymentType.Requests;
