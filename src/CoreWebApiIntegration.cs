@@ -155,8 +155,7 @@ namespace Integrate.Core.WebApi.Integration
             // segment boundary. Such a value would push includeDataTypes and includeHistory into
             // the wrong positions.
             var uri = CreateRequestUri($"Cashbook/v3/GetPayrollDateList/{physicalEmployerId}/{logicalEmployerIds}/{includeDataTypes}/{includeHistory}");
-            var result = await GetAsync<List<PayrollDateListResult>>(uri);
-            return result;
+            return await GetAsync<List<PayrollDateListResult>>(uri);
         }
 
         /// <summary>
@@ -172,8 +171,7 @@ namespace Integrate.Core.WebApi.Integration
         )
         {
             var uri = CreateRequestUri($"Cashbook/v3/GetPayrollMonthList/{physicalEmployerId}/{logicalEmployerIds}/{includeDataTypes}/{includeHistory}");
-            var result = await GetAsync<List<PayrollDateListResult>>(uri);
-            return result;
+            return await GetAsync<List<PayrollDateListResult>>(uri);
         }
 
         /// <summary>
@@ -187,8 +185,7 @@ namespace Integrate.Core.WebApi.Integration
         )
         {
             var uri = CreateRequestUri($"Cashbook/v3/GetSchemePayrollDateList/{schemeId}/{includeCurrent}/{includeHistory}");
-            var result = await GetAsync<List<PayrollDateListResult>>(uri);
-            return result;
+            return await GetAsync<List<PayrollDateListResult>>(uri);
         }
 
         /// <summary>
@@ -202,8 +199,7 @@ namespace Integrate.Core.WebApi.Integration
         )
         {
             var uri = CreateRequestUri($"Cashbook/v3/GetSchemePayrollMonthList/{schemeId}/{includeCurrent}/{includeHistory}");
-            var result = await GetAsync<List<PayrollDateListResult>>(uri);
-            return result;
+            return await GetAsync<List<PayrollDateListResult>>(uri);
         }
 
         /// <summary>
@@ -340,8 +336,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<CityListResult>> GetCityList(int provinceId)
         {
             var uri = CreateRequestUri($"City/v3/GetList/{provinceId}");
-            var result = await GetAsync<List<CityListResult>>(uri);
-            return result;
+            return await GetAsync<List<CityListResult>>(uri);
         }
 
         #endregion        
@@ -354,8 +349,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<ControlBankAccountListResult>> GetControlBankAccountList()
         {
             var uri = CreateRequestUri($"ControlBankAccount/v3/GetList");
-            var result = await GetAsync<List<ControlBankAccountListResult>>(uri);
-            return result;
+            return await GetAsync<List<ControlBankAccountListResult>>(uri);
         }
 
         /// <summary>
@@ -364,8 +358,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<ControlBankAccountResult> GetControlBankAccount(int id)
         {
             var uri = CreateRequestUri($"ControlBankAccount/v3/Get/{id}");
-            var result = await GetAsync<ControlBankAccountResult>(uri);
-            return result;
+            return await GetAsync<ControlBankAccountResult>(uri);
         }
         #endregion
 
@@ -377,8 +370,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<CountryListResult>> GetCountryList()
         {
             var uri = CreateRequestUri($"Country/v3/GetList");
-            var result = await GetAsync<List<CountryListResult>>(uri);
-            return result;
+            return await GetAsync<List<CountryListResult>>(uri);
         }
         #endregion
 
@@ -1097,8 +1089,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<ProvinceListResult>> GetProvinceList(int countryId)
         {
             var uri = CreateRequestUri($"Province/v3/GetList/{countryId}");
-            var result = await GetAsync<List<ProvinceListResult>>(uri);
-            return result;
+            return await GetAsync<List<ProvinceListResult>>(uri);
         }
 
         #endregion
@@ -1111,8 +1102,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<ReconciledListResult>> GetReconciledList(long paymentDateTicks)
         {
             var uri = CreateRequestUri($"Reconcile/v3/GetReconciledList/{paymentDateTicks}");
-            var result = await GetAsync<List<ReconciledListResult>>(uri);
-            return result;
+            return await GetAsync<List<ReconciledListResult>>(uri);
         }
 
         /// <summary>
@@ -1122,15 +1112,13 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<EmployerUnReconciledListResult>> GetEmployerUnReconciledList(int employerId)
         {
             var uri = CreateRequestUri($"Reconcile/v3/GetEmployerUnReconciledList/{employerId}");
-            var result = await GetAsync<List<EmployerUnReconciledListResult>>(uri);
-            return result;
+            return await GetAsync<List<EmployerUnReconciledListResult>>(uri);
         }
 
         public async Task<List<EmployerReconciledListResult>> GetEmployerReconciledList(int employerId)
         {
             var uri = CreateRequestUri($"Reconcile/v3/GetEmployerReconciledList/{employerId}");
-            var result = await GetAsync<List<EmployerReconciledListResult>>(uri);
-            return result;
+            return await GetAsync<List<EmployerReconciledListResult>>(uri);
         }
 
         /// <summary>
@@ -1140,8 +1128,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<List<EmployerReleasedListResult>> GetEmployerReleasedList(int employerId)
         {
             var uri = CreateRequestUri($"Reconcile/v3/GetReleasedList/{employerId}");
-            var result = await GetAsync<List<EmployerReleasedListResult>>(uri);
-            return result;
+            return await GetAsync<List<EmployerReleasedListResult>>(uri);
         }
 
         /// <summary>
