@@ -439,7 +439,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<DataTable> GetDeductionCodeFilteredList(int employerId, string fields, string filters)
         {
             var uri = CreateRequestUri($"DeductionCode/v3/GetFilteredList/{employerId}/{fields}/{filters}");
-            return await GetAsync<System.Data.DataTable>(uri);
+            return await GetAsync<DataTable>(uri);
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<DataTable> GetEmployeeBioFilteredList(int logicalEmployerId, string fields, string filters)
         {
             var uri = CreateRequestUri($"EmployeeBio/v3/GetFilteredList/{logicalEmployerId}/{fields}/{filters}");
-            return await GetAsync<System.Data.DataTable>(uri);
+            return await GetAsync<DataTable>(uri);
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<DataTable> GetEmployeeFilteredList(int logicalEmployerId, string fields, string filters, bool includeDischarges)
         {
             var uri = CreateRequestUri($"Employee/v3/GetFilteredList/{logicalEmployerId}/{fields}/{filters}/{includeDischarges}");
-            return await GetAsync<System.Data.DataTable>(uri);
+            return await GetAsync<DataTable>(uri);
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace Integrate.Core.WebApi.Integration
         public async Task<DataTable> GetEmployeeFilteredListForLogicals(int physicalEmployerId, string logicalEmployerIds, string filters, bool includeDischarges)
         {
             var uri = CreateRequestUri($"Employee/v3/GetLogicalsFilteredList/{physicalEmployerId}/{logicalEmployerIds}/{filters}/{includeDischarges}");
-            return await GetAsync<System.Data.DataTable>(uri);
+            return await GetAsync<DataTable>(uri);
         }
 
         /// <summary>
